@@ -11,7 +11,7 @@ using Dorvovik_Core;
 
 namespace GarteFen
 {
-    [BepInPlugin("com.dorvovik.staminaplus", "GarteFen", "1.2.0")]
+    [BepInPlugin(ModGUID, ModName, ModVersion)]
     [BepInDependency("com.dorvovik.core")]
     public class StaminaPlusPlugin : BaseUnityPlugin
     {
